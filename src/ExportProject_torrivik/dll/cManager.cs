@@ -1,0 +1,213 @@
+using System;
+
+using System.Windows.Forms;
+using System.Drawing;
+
+namespace noadventure_dll
+{
+	/// <summary>
+	/// Summary description for cManager.
+	/// </summary>
+	public class cManager
+	{
+		public string CestakAdresari;
+		
+		private Form mF;
+		public int AktMistnost=0;
+
+		System.Collections.ArrayList mPoleMistnost;
+		public cNastaveni Nastaveni=null;
+		cPostava mPostava = null;
+		cPredmet mAktualneVybranZInventare=null;
+		//unikátní
+		cPredmet mAktualneSmazanyPredmet;
+
+		public cPredmetSeznam PoleSmazanePredmety;
+		public cPredmetSeznam PoleVolnePredmety;
+		public Point XY;
+
+		public cManager()
+		{
+			
+		}
+		//aktualne smazany predmet
+		public Point
+			VratSouradniceSmazanehoObrazku()
+		{
+			cObrazek mObrazek = new cObrazek();
+			return (mObrazek.VratSouradniceSOdchylkou(VratAktualneSmazanyPredmet(),Nastaveni.Odchylka));
+			
+		}
+		public Bitmap
+			VratNalepkuSmazanehoObrazku()
+		{
+			cObrazek mObrazek = new cObrazek();
+			return (mObrazek.VratObrazekGIF(CestakAdresari,VratAktualneSmazanyPredmet().Nahrada));
+		}
+
+		//-------------------
+		public cMistnost VratMistnost()
+		{
+			return ((cMistnost) mPoleMistnost[AktMistnost]);
+		}
+		public cMistnost VratMistnost(int aPozice)
+		{
+			return ((cMistnost) mPoleMistnost[aPozice]);
+		}
+		//Vrať pozici místnosti v poli
+		public int VratMistnostPoziciVSeznamu(string aNazev)
+		{
+			int vraci=-1;
+			cMistnost mInMistnost = new cMistnost();
+			for (int i=0;i<mPoleMistnost.Count;i++)
+			{
+				mInMistnost = (cMistnost) mPoleMistnost[i];
+				if (mInMistnost.Nazev == aNazev)
+				{
+					vraci = i;
+					break;
+				}
+				mInMistnost = null;
+			}
+			return vraci;
+		}
+
+		public int VratVelikostMrizkyX()
+		{
+			return (Nastaveni.VelikostPoleSirka);
+		}
+
+		public int VratVelikostMrizkyY()
+		{
+			return (Nastaveni.VelikostPoleVyska);
+		}
+
+		public cPredmet VratKatVybranyPredmet()
+		{
+			return (mAktualneVybranZInventare);
+		}
+
+		public cPredmet VratAktualneSmazanyPredmet()
+		{
+			return mAktualneSmazanyPredmet;
+		}
+
+		public void VynulujAktualneSmazanyPredmet()
+		{
+			mAktualneSmazanyPredmet=null;
+		}
+
+		public Point VratVelikostMrizky()
+			{
+				Point mVraciVelikostMrizky = new Point(Nastaveni.VelikostPoleSirka,Nastaveni.VelikostPoleVyska);
+				return (mVraciVelikostMrizky);
+			}
+		public Bitmap VratPlochu(int aVelikostBunky)
+		{
+			cObrazek mObraz = new cObrazek();
+			Bitmap mVysledny = mObraz.VytvorPozadi(CestakAdresari,VratMistnost(),VratPostavu(),aVelikostBunky,mAktualneVybranZInventare,Nastaveni.Odchylka,(new Point(Nastaveni.VelikostObrazkuX,Nastaveni.VelikostObrazkuY)));
+
+			return (mVysledny);
+		}
+		public Bitmap VratOznacenyInventar(int aVelikostBunky)
+		{
+			cObrazek mObraz = new cObrazek();
+			Bitmap mVysledny = mObraz.VratInventarPolozku(CestakAdresari,VratMistnost(),VratPostavu(),aVelikostBunky,mAktualneVybranZInventare,Nastaveni.Odchylka,
+				(new Point(Nastaveni.VelikostObrazkuX,Nastaveni.VelikostObrazkuY)));
+			return (mVysledny);
+		}
+
+		public Point VypocitejSouradnici(int aVelikostBunky, Point aPoziceMysi)
+			{
+				Point mVysledne = new Point((aPoziceMysi.X / aVelikostBunky),(aPoziceMysi.Y / aVelikostBunky));
+				return (mVysledne);
+			}
+
+		public void Init(int aOdchylka,int aNastaveniObrazkuX,int aNastaveniObrazkuY)
+		{
+			//	init = inicializace hry
+			// Spouští se pri zahájení nové NostAdventure HRY!
+			System.Reflection.Assembly mAssembly;
+			mAssembly = System.Reflection.Assembly.GetExecutingAssembly();
+			string mRootPath;
+			mRootPath = System.IO.Path.GetDirectoryName(mAssembly.GetName().CodeBase) + "\\";
+			
+			cInit mInit = new cInit(CestakAdresari);
+
+			mPoleMistnost.Clear();
+			PoleVolnePredmety = new cPredmetSeznam();
+			PoleSmazanePredmety = new cPredmetSeznam();
+			mPostava = null;
+
+			mPostava = new cPostava();
+						
+			mPoleMistnost = mInit.NastavSeznamMistnosti();
+			mPostava.PredmetPridejPole(mInit.NastavSeznamPostava());
+			PoleVolnePredmety.PredmetPridejPole(mInit.NastavSeznamVolnePredmety());
+
+			Nastaveni.Odchylka = aOdchylka;
+			Nastaveni.VelikostObrazkuX = aNastaveniObrazkuX;
+			Nastaveni.VelikostObrazkuY = aNastaveniObrazkuY;
+			AktMistnost = 0;
+
+		}
+
+		public cPredmet VratAktualniObjekt(int aX, int aY)
+		{
+			cPredmet mVysledny = null;
+			/* Zkontroluj zda bod je v místnosti. */
+			for (int i=0; i<VratMistnost().PredmetVelikostPole(); i++ )
+			{
+				if (VratMistnost().PredmetVrat(i).UmisteniBodZacatek.X <= aX)
+					if (VratMistnost().PredmetVrat(i).UmisteniBodKonec.X >= aX)
+						if (VratMistnost().PredmetVrat(i).UmisteniBodZacatek.Y <= aY)
+							if (VratMistnost().PredmetVrat(i).UmisteniBodKonec.Y >= aY)
+							{
+								mVysledny = VratMistnost().PredmetVrat(i);
+								break;
+							}
+			}
+
+			/* Zkontroluj zda bod je v postave. */
+			if (aY == 0)
+				if (VratMistnost().TypMistnosti != cMistnost.TypMistnostiEnum.Video)
+					mVysledny = mPostava.VratExistujiciPredmet(aX);
+			/* Vrať nalezený objekt nebo nenastaven (null). */
+			return (mVysledny);
+		}
+
+		public Bitmap VratPopisek(string aText)
+		
+		{
+			cObrazek mVraciPopisek = new cObrazek();
+			return (mVraciPopisek.VratTextJakoObrazek(aText));
+		}
+		public Bitmap VratPopisek(string aText, Color aBarva)
+		{
+			cObrazek mVraciPopisek = new cObrazek();
+			return (mVraciPopisek.VratTextJakoObrazek(aText, aBarva));
+		}
+
+		public cPostava VratPostavu()
+		{
+			return (mPostava);
+		}
+
+		public void UlozHru()
+		{
+			cSoubor mUloz = new cSoubor();
+			mUloz.SaveUloz(this,mPoleMistnost);
+		}
+		public void NahrejHru()
+		{
+			cSoubor mNahraj = new cSoubor();
+			Init(Nastaveni.Odchylka, Nastaveni.VelikostObrazkuX, Nastaveni.VelikostObrazkuY);
+			mNahraj.SaveNahrej(this);
+		}
+		//Počet místností !
+		public int VratVelikostPoleMistnosti()
+		{
+			return (mPoleMistnost.Count);
+		}
+	}
+}

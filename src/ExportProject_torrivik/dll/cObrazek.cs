@@ -1,0 +1,133 @@
+using System.Drawing;
+
+namespace noadventure_dll
+{
+	/// <summary>
+	/// Summary description for cObrazek.
+	/// </summary>
+	public class cObrazek
+	{
+
+		public Bitmap VytvorPozadi(string aRoot,cMistnost aMistnost, cPostava aPostava,int aVelikostBunky, cPredmet aAktVybranyPredmet, int aOdchylka,Point aVelikostPlatna)
+		{
+			cPredmet mList;
+			Bitmap mStatickaPlocha = new Bitmap(aVelikostPlatna.X,aVelikostPlatna.Y);
+			Bitmap mPozadi = new Bitmap(aRoot+"obr\\"+aMistnost.Nazev + ".jpg");
+			Graphics PlochaPosta = Graphics.FromImage(mStatickaPlocha);
+			PlochaPosta.DrawImage(mPozadi,0,0);
+
+			int iNastaveni = 0;
+
+			for (int i=0;i<aMistnost.PredmetVelikostPole();i++)
+			{
+				//VŠECHNY PREDMĚTY KROMĚ ZAČÁTEČNÍ PLOCHY
+				mList = aMistnost.PredmetVrat(i);
+				if (mList.Typ != "V")
+				{
+					int mOdchylkaX=0;
+					int mOdchylkaY=0;
+					if (aOdchylka > 0)
+					{
+						mOdchylkaX = (mList.UmisteniBodZacatek.X * aOdchylka) + (mList.UmisteniBodZacatek.X * 10);
+						mOdchylkaY = (mList.UmisteniBodZacatek.Y * aOdchylka ) + (mList.UmisteniBodZacatek.Y * 10);
+					}
+					string mCesta = aRoot+"obr\\"+mList.Nazev + ".gif";
+					if (System.IO.File.Exists(mCesta) == true)
+						PlochaPosta.DrawImage(new Bitmap(mCesta),mList.UmisteniXY.X - mOdchylkaX,mList.UmisteniXY.Y - mOdchylkaY);
+
+				}
+			}
+			if (aMistnost.TypMistnosti == cMistnost.TypMistnostiEnum.Mistnost)
+			{
+				for (int i=0;i<aPostava.PredmetVelikostPole();i++)
+				{
+					iNastaveni=10;
+					mList = (cPredmet) aPostava.PredmetVrat(i);
+					if (aAktVybranyPredmet != null)
+					{
+						if (mList.Nazev == aAktVybranyPredmet.Nazev )
+						{
+							PlochaPosta.FillRectangle(new SolidBrush(Color.Red),i * aVelikostBunky + 5,5 ,aVelikostBunky,aVelikostBunky);
+						}
+					}
+					PlochaPosta.DrawImage(new Bitmap(aRoot+"obr\\"+mList.Ikona + ".gif"),i * aVelikostBunky + iNastaveni ,10);
+				}
+			}
+			PlochaPosta.Dispose();
+			return (mStatickaPlocha);
+		}
+
+		public Bitmap VratTextJakoObrazek(string aText)
+		{
+			Font mFont = new Font("Tahoma",10);
+			Bitmap cnn = new Bitmap(200,20);
+			Graphics cnn_g = Graphics.FromImage(cnn);
+			cnn_g.Clear(Color.Black);
+			cnn_g.DrawString(aText, mFont, new SolidBrush(Color.White), 50,2);
+			cnn_g.Dispose();
+			return (cnn);
+		}
+		public Bitmap VratTextJakoObrazek(string aText,Color aBarva)
+		{
+			Font mFont = new Font("Tahoma",10);
+			Bitmap cnn = new Bitmap(500,20);
+			Graphics cnn_g = Graphics.FromImage(cnn);
+			cnn_g.Clear(Color.Black);
+			cnn_g.DrawString(aText, mFont, new SolidBrush(aBarva), 50,2);
+			cnn_g.Dispose();
+			return (cnn);
+		}
+
+		public Bitmap VratInventarPolozku(string aRoot,cMistnost aMistnost, cPostava aPostava,int aVelikostBunky, cPredmet aAktVybranyPredmet, int aOdchylka,Point aVelikostPlatna)
+		{
+			cPredmet mList;
+			Bitmap mStatickaPlocha = new Bitmap(aVelikostPlatna.X,aVelikostBunky + 5);
+			Graphics PlochaPosta = Graphics.FromImage(mStatickaPlocha);
+			if (aMistnost.TypMistnosti == cMistnost.TypMistnostiEnum.Mistnost)
+			{
+				PlochaPosta.Clear(Color.Blue);
+				for (int i=0;i<aPostava.PredmetVelikostPole();i++)
+				{
+					int iNastaveni=10;
+					mList = (cPredmet) aPostava.PredmetVrat(i);
+					if (aAktVybranyPredmet != null)
+					{
+						if (mList.Nazev == aAktVybranyPredmet.Nazev )
+						{
+							PlochaPosta.FillRectangle(new SolidBrush(Color.Red),i * aVelikostBunky + 5,5 ,aVelikostBunky,aVelikostBunky);
+						}
+					}
+					PlochaPosta.DrawImage(new Bitmap(aRoot+"obr\\"+mList.Ikona + ".gif"),i * aVelikostBunky + iNastaveni ,10);
+				}
+			}
+			else
+				mStatickaPlocha = null;
+			PlochaPosta.Dispose();
+			return (mStatickaPlocha);
+		}
+
+
+		public Point VratSouradniceSOdchylkou(cPredmet aAktVybranyPredmet,int aOdchylka)
+		{
+			cPredmet mList = aAktVybranyPredmet;
+			int mOdchylkaX=0;
+			int mOdchylkaY=0;
+			
+			if (aOdchylka > 0)
+			{
+				mOdchylkaX = (mList.UmisteniBodZacatek.X * aOdchylka) + (mList.UmisteniBodZacatek.X * 10);
+				mOdchylkaY = (mList.UmisteniBodZacatek.Y * aOdchylka ) + (mList.UmisteniBodZacatek.Y * 10);
+			}
+
+			return (new Point(mList.UmisteniXY.X - mOdchylkaX,mList.UmisteniXY.Y - mOdchylkaY));
+		}
+
+		public Bitmap VratObrazekGIF(string aRoot,string aNazev)
+		{
+			string mCesta = aRoot+"obr\\"+aNazev + ".gif";
+			
+			return (new Bitmap(mCesta));
+		}
+	}
+
+}

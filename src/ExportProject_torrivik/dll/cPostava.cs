@@ -1,0 +1,12 @@
+namespace noadventure_dll
+{
+	/// <summary>
+	/// Summary description for cPostava.
+	/// </summary>
+	public class cPostava : cPredmetSeznam
+	{
+		public cPostava()
+		{
+		}
+	}
+}

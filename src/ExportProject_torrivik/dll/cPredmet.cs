@@ -1,0 +1,73 @@
+using System;
+using System.Collections;
+using System.Drawing;
+
+namespace noadventure_dll
+{
+	/// <summary>
+	/// Summary description for NoAdventure.
+	/// </summary>
+	public class cPredmet : cObjekt
+	{
+		public enum PredmetStavEnum {Inventar,Mistnost,Free};
+
+		private PredmetStavEnum mStav;
+		private string mTyp;
+
+		private ArrayList PoleAkce = new ArrayList(); 
+
+		private Point mUmisteniBodZacatek;
+		private Point mUmisteniBodKonec;
+		
+		//PŘÍSTUP
+		public PredmetStavEnum VratStav()
+		{
+			return (mStav);
+		}
+
+		public PredmetStavEnum Stav
+		{
+			set{this.mStav=value;}
+			get{return (this.mStav);}
+		}
+		public string Typ
+		{
+			set{this.mTyp=value;}
+			get{return (this.mTyp);}
+		}
+
+		public Point UmisteniBodZacatek
+		{
+			set{this.mUmisteniBodZacatek=value;}
+			get{return (this.mUmisteniBodZacatek);}
+		}
+		public Point UmisteniBodKonec
+		{
+			set{this.mUmisteniBodKonec=value;}
+			get{return (this.mUmisteniBodKonec);}
+		}
+		
+
+		// AKCE NAD OBJEKTEM
+		public void AkcePridej(cAkce aAkce)
+		{
+			PoleAkce.Add(aAkce);
+		}
+		public void AkceOdeber(int aX)
+		{
+			PoleAkce.RemoveAt(aX);
+		}
+
+		public cAkce AkceVrat(int aPozice)
+		{
+			cAkce mVraciAkci;
+			mVraciAkci = (cAkce) PoleAkce[aPozice];
+			return (mVraciAkci);
+		}
+		
+		public int AkceVelikostPole()
+		{
+			return (PoleAkce.Count );
+		}
+	}
+}
