@@ -15,7 +15,7 @@ namespace noadventure_dll
 		private Form mF;
 		public int AktMistnost=0;
 
-		System.Collections.ArrayList mPoleMistnost;
+		System.Collections.ArrayList mPoleMistnost = new System.Collections.ArrayList();
 		public cNastaveni Nastaveni=null;
 		cPostava mPostava = null;
 		cPredmet mAktualneVybranZInventare=null;

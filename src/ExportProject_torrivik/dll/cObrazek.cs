@@ -12,7 +12,7 @@ namespace noadventure_dll
 		{
 			cPredmet mList;
 			Bitmap mStatickaPlocha = new Bitmap(aVelikostPlatna.X,aVelikostPlatna.Y);
-			Bitmap mPozadi = new Bitmap(aRoot+"obr\\"+aMistnost.Nazev + ".jpg");
+			Bitmap mPozadi = new Bitmap(aRoot+"obr/"+aMistnost.Nazev + ".jpg");
 			Graphics PlochaPosta = Graphics.FromImage(mStatickaPlocha);
 			PlochaPosta.DrawImage(mPozadi,0,0);
 
@@ -31,7 +31,7 @@ namespace noadventure_dll
 						mOdchylkaX = (mList.UmisteniBodZacatek.X * aOdchylka) + (mList.UmisteniBodZacatek.X * 10);
 						mOdchylkaY = (mList.UmisteniBodZacatek.Y * aOdchylka ) + (mList.UmisteniBodZacatek.Y * 10);
 					}
-					string mCesta = aRoot+"obr\\"+mList.Nazev + ".gif";
+					string mCesta = aRoot+"obr/"+mList.Nazev + ".gif";
 					if (System.IO.File.Exists(mCesta) == true)
 						PlochaPosta.DrawImage(new Bitmap(mCesta),mList.UmisteniXY.X - mOdchylkaX,mList.UmisteniXY.Y - mOdchylkaY);
 
@@ -50,7 +50,7 @@ namespace noadventure_dll
 							PlochaPosta.FillRectangle(new SolidBrush(Color.Red),i * aVelikostBunky + 5,5 ,aVelikostBunky,aVelikostBunky);
 						}
 					}
-					PlochaPosta.DrawImage(new Bitmap(aRoot+"obr\\"+mList.Ikona + ".gif"),i * aVelikostBunky + iNastaveni ,10);
+					PlochaPosta.DrawImage(new Bitmap(aRoot+"obr/"+mList.Ikona + ".gif"),i * aVelikostBunky + iNastaveni ,10);
 				}
 			}
 			PlochaPosta.Dispose();
@@ -97,7 +97,7 @@ namespace noadventure_dll
 							PlochaPosta.FillRectangle(new SolidBrush(Color.Red),i * aVelikostBunky + 5,5 ,aVelikostBunky,aVelikostBunky);
 						}
 					}
-					PlochaPosta.DrawImage(new Bitmap(aRoot+"obr\\"+mList.Ikona + ".gif"),i * aVelikostBunky + iNastaveni ,10);
+					PlochaPosta.DrawImage(new Bitmap(aRoot+"obr/"+mList.Ikona + ".gif"),i * aVelikostBunky + iNastaveni ,10);
 				}
 			}
 			else
@@ -124,7 +124,7 @@ namespace noadventure_dll
 
 		public Bitmap VratObrazekGIF(string aRoot,string aNazev)
 		{
-			string mCesta = aRoot+"obr\\"+aNazev + ".gif";
+			string mCesta = aRoot+"obr/"+aNazev + ".gif";
 			
 			return (new Bitmap(mCesta));
 		}

@@ -18,6 +18,29 @@ namespace noadventure_dll
 
 		private Point mUmisteniBodZacatek;
 		private Point mUmisteniBodKonec;
+
+		public cPredmet()
+		{
+		}
+		public cPredmet(string aNazev, string aPopis)
+		{
+			Nazev = aNazev;
+			Popis = aPopis;
+			Ikona = aNazev + "i";
+		}
+		public cPredmet(string aNazev, string aPopis, PredmetStavEnum aStav) : this(aNazev, aPopis)
+		{
+			Stav = aStav;
+		}
+		public cPredmet(string aNazev, string aPopis, Point aZacatek, Point aKonec) : this(aNazev, aPopis, PredmetStavEnum.Mistnost)
+		{
+			UmisteniBodZacatek = aZacatek;
+			UmisteniBodKonec = aKonec;
+		}
+		public cPredmet(string aNazev, string aPopis, Point aUmisteniXY, Point aZacatek, Point aKonec) : this(aNazev, aPopis, aZacatek, aKonec)
+		{
+			UmisteniXY = aUmisteniXY;
+		}
 		
 		//PŘÍSTUP
 		public PredmetStavEnum VratStav()

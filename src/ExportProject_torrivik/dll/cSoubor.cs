@@ -16,7 +16,7 @@ namespace noadventure_dll
 		string jmenoMistnosti = aManager.VratMistnost().Nazev;
 		string AktualniRoot = aManager.CestakAdresari;
 		cPostava mPostava = aManager.VratPostavu();
-		StreamWriter soubor = new StreamWriter(AktualniRoot+"\\save.txt");
+		StreamWriter soubor = new StreamWriter(AktualniRoot+"/save.txt");
 		soubor.WriteLine(jmenoMistnosti) ;
 				
 		//ULOZENI POSTAVY
@@ -63,7 +63,7 @@ namespace noadventure_dll
 		}//save uloz
 		public void SaveNahrej(cManager aManager)
 		{
-			string cestaksouboru = aManager.CestakAdresari + "\\save.txt";
+			string cestaksouboru = aManager.CestakAdresari + "/save.txt";
 							
 			int i,j,k;
 			
