@@ -176,6 +176,64 @@ namespace noadventure_dll
 			return (mVysledny);
 		}
 
+		//Kliknutí na buňku mřížky: provede další nesplněné akce objektu, vrací text k zobrazení
+		public string ProvedAkci(int aX, int aY)
+		{
+			cPredmet mObjekt = VratAktualniObjekt(aX, aY);
+			if (mObjekt == null)
+				return ("");
+			if (mObjekt.VratStav() == cPredmet.PredmetStavEnum.Inventar)
+			{
+				mAktualneVybranZInventare = mObjekt;
+				return ("");
+			}
+			for (int i=0; i<mObjekt.AkceVelikostPole(); i++)
+			{
+				cAkce mAkce = mObjekt.AkceVrat(i);
+				if (mAkce.Splneno)
+					continue;
+				switch (mAkce.TypAkce)
+				{
+					case cAkce.AkceTypEnum.Osoba:
+						mAkce.Splneno = true;
+						return (mAkce.AkceVykonat);
+					case cAkce.AkceTypEnum.Vychod:
+						AktMistnost = VratMistnostPoziciVSeznamu(mAkce.AkceVykonat);
+						return ("");
+					case cAkce.AkceTypEnum.Inventar:
+						mObjekt.Stav = cPredmet.PredmetStavEnum.Inventar;
+						mPostava.PredmetPridej(mObjekt);
+						VratMistnost().PredmetOdeber(mObjekt.Nazev);
+						mAktualneSmazanyPredmet = mObjekt;
+						break;
+					case cAkce.AkceTypEnum.Free:
+						cPredmet mVolny = PoleVolnePredmety.PredmetVrat(mAkce.AkceVykonat);
+						mVolny.Stav = cPredmet.PredmetStavEnum.Inventar;
+						mPostava.PredmetPridej(mVolny);
+						PoleVolnePredmety.PredmetOdeber(mVolny.Nazev);
+						break;
+					default:
+						//Predmet a PouzeAkce: podmínkou je vybraný předmět z inventáře
+						if (mAkce.Podminka != "" && (mAktualneVybranZInventare == null || mAktualneVybranZInventare.Nazev != mAkce.Podminka))
+							return ("");
+						if (mAkce.SmazatDlePodminkyZInventare)
+						{
+							PoleSmazanePredmety.PredmetPridej(mAktualneVybranZInventare);
+							mPostava.PredmetOdeber(mAktualneVybranZInventare.Nazev);
+							mAktualneVybranZInventare = null;
+						}
+						if (mAkce.SmazatSebeSama)
+						{
+							PoleSmazanePredmety.PredmetPridej(mObjekt);
+							VratMistnost().PredmetOdeber(mObjekt.Nazev);
+						}
+						break;
+				}
+				mAkce.Splneno = true;
+			}
+			return ("");
+		}
+
 		public Bitmap VratPopisek(string aText)
 		
 		{
