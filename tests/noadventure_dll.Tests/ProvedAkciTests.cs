@@ -61,6 +61,16 @@ namespace noadventure_dll.Tests
 			Assert.Equal(40, mManager.VratNalepkuSmazanehoObrazku().Width);
 			mManager.VynulujAktualneSmazanyPredmet();
 			Assert.Null(mManager.VratAktualneSmazanyPredmet());
+
+			//nová hra s vybranou pistolí: výběr nezůstane a kašna bez pistole nic nenaplní
+			Hra.Klik(mManager, "sel:pistole");
+			mManager.Init(0, 800, 400);
+			Assert.Null(mManager.VratKatVybranyPredmet());
+			Hra.Hraj(mManager, 0, "(l1m1)");
+			Hra.Klik(mManager, "7,7");
+			Hra.Klik(mManager, "2,4");
+			Assert.Equal("", Hra.Klik(mManager, "2,4"));
+			Assert.Equal(-1, Hra.Pozice(mManager.VratPostavu(), "pistoleplna"));
 		}
 
 		[Fact]

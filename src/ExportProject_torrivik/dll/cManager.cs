@@ -138,6 +138,7 @@ namespace noadventure_dll
 			PoleVolnePredmety = new cPredmetSeznam();
 			PoleSmazanePredmety = new cPredmetSeznam();
 			mPostava = null;
+			mAktualneVybranZInventare = null;
 
 			mPostava = new cPostava();
 						
