@@ -51,7 +51,8 @@ namespace ExportProject_torrivik
 				mGrafika.DrawImage(mInventar, 0, 0);
 			if (mManager.VratAktualneSmazanyPredmet() != null)
 			{
-				mGrafika.DrawImage(mManager.VratNalepkuSmazanehoObrazku(), mManager.VratSouradniceSmazanehoObrazku());
+				using (Bitmap mNalepka = mManager.VratNalepkuSmazanehoObrazku())
+					mGrafika.DrawImage(mNalepka, mManager.VratSouradniceSmazanehoObrazku());
 				mManager.VynulujAktualneSmazanyPredmet();
 			}
 			mGrafika.Dispose();

@@ -15,6 +15,7 @@ namespace noadventure_dll
 			Bitmap mPozadi = new Bitmap(aRoot+"obr/"+aMistnost.Nazev + ".jpg");
 			Graphics PlochaPosta = Graphics.FromImage(mStatickaPlocha);
 			PlochaPosta.DrawImage(mPozadi,0,0);
+			mPozadi.Dispose();
 
 			int iNastaveni = 0;
 
@@ -33,7 +34,7 @@ namespace noadventure_dll
 					}
 					string mCesta = aRoot+"obr/"+mList.Nazev + ".gif";
 					if (System.IO.File.Exists(mCesta) == true)
-						PlochaPosta.DrawImage(new Bitmap(mCesta),mList.UmisteniXY.X - mOdchylkaX,mList.UmisteniXY.Y - mOdchylkaY);
+						using (Bitmap mObrazek = new Bitmap(mCesta)) PlochaPosta.DrawImage(mObrazek,mList.UmisteniXY.X - mOdchylkaX,mList.UmisteniXY.Y - mOdchylkaY);
 
 				}
 			}
@@ -50,7 +51,7 @@ namespace noadventure_dll
 							PlochaPosta.FillRectangle(new SolidBrush(Color.Red),i * aVelikostBunky + 5,5 ,aVelikostBunky,aVelikostBunky);
 						}
 					}
-					PlochaPosta.DrawImage(new Bitmap(aRoot+"obr/"+mList.Ikona + ".gif"),i * aVelikostBunky + iNastaveni ,10);
+					using (Bitmap mIkona = new Bitmap(aRoot+"obr/"+mList.Ikona + ".gif")) PlochaPosta.DrawImage(mIkona,i * aVelikostBunky + iNastaveni ,10);
 				}
 			}
 			PlochaPosta.Dispose();
@@ -97,7 +98,7 @@ namespace noadventure_dll
 							PlochaPosta.FillRectangle(new SolidBrush(Color.Red),i * aVelikostBunky + 5,5 ,aVelikostBunky,aVelikostBunky);
 						}
 					}
-					PlochaPosta.DrawImage(new Bitmap(aRoot+"obr/"+mList.Ikona + ".gif"),i * aVelikostBunky + iNastaveni ,10);
+					using (Bitmap mIkona = new Bitmap(aRoot+"obr/"+mList.Ikona + ".gif")) PlochaPosta.DrawImage(mIkona,i * aVelikostBunky + iNastaveni ,10);
 				}
 			}
 			else
