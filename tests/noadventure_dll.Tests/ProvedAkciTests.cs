@@ -45,6 +45,7 @@ namespace noadventure_dll.Tests
 			Assert.Equal("l2m0", mManager.VratMistnost().Nazev);
 			Assert.Equal(-1, Hra.Pozice(mManager.VratPostavu(), "listek"));
 			Assert.NotEqual(-1, Hra.Pozice(mManager.PoleSmazanePredmety, "listek"));
+			Assert.Null(mManager.PoleVolnePredmety.PredmetVrat("penize"));
 			Assert.Null(mManager.VratKatVybranyPredmet());
 		}
 

@@ -58,8 +58,7 @@ namespace noadventure_dll
 			cPredmet mNec=null;
 			for (int i=0;i<PolePredmet.Count;i++)
 			{
-				mNec = (cPredmet) PolePredmet[i] ;
-				if (mNec.Nazev == aNazev)
+				if (((cPredmet) PolePredmet[i]).Nazev == aNazev)
 				{
 					mNec = (cPredmet)PolePredmet[i];
 					break;
