@@ -94,6 +94,10 @@ namespace noadventure_dll.Tests
 		{
 			cManager mManager = Hra.Nova();
 			int mKrok = Hra.Hraj(mManager, 0, "(l2m4)");
+			//sebraný drát si po nahrání drží splněné akce
+			mManager.UlozHru();
+			mManager.NahrejHru();
+			Assert.True(mManager.VratPostavu().PredmetVrat("drat").AkceVrat(0).Splneno);
 			mKrok = Hra.Hraj(mManager, mKrok, "(l2m2)");
 			mManager.UlozHru();
 

@@ -96,7 +96,7 @@ namespace noadventure_dll
 						{
 							if (mist.PredmetVrat(j).Nazev == nazev)
 							{
-								for (k=0; (k<mist.PredmetVrat(j).AkceVelikostPole()) && (typ != "D") && (mist.Nazev == pole[1].ToString().Trim()) ; k++)
+								for (k=0; (k<mist.PredmetVrat(j).AkceVelikostPole()) && (typ != "D") && (pole[1].ToString().Trim() == "" || mist.Nazev == pole[1].ToString().Trim()) ; k++)
 								{
 									bool stav = Convert.ToBoolean(pole[k+3]);
 									mist.PredmetVrat(j).AkceVrat(k).Splneno = stav;
