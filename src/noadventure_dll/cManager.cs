@@ -82,7 +82,7 @@ namespace noadventure_dll
 			return (Nastaveni.VelikostPoleVyska);
 		}
 
-		public cPredmet VratKatVybranyPredmet()
+		public cPredmet VratAktVybranyPredmet()
 		{
 			return (mAktualneVybranZInventare);
 		}

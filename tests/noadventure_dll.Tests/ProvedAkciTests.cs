@@ -35,7 +35,7 @@ namespace noadventure_dll.Tests
 			Assert.Equal("Musíš mít lístek.", Hra.Klik(mManager, "5,3"));
 			Assert.Equal("", Hra.Klik(mManager, "5,3"));
 			Assert.Equal("", Hra.Klik(mManager, "sel:fotak"));
-			Assert.Equal("fotak", mManager.VratKatVybranyPredmet().Nazev);
+			Assert.Equal("fotak", mManager.VratAktVybranyPredmet().Nazev);
 			Assert.Equal("", Hra.Klik(mManager, "5,3"));
 			Assert.Equal("l1m2", mManager.VratMistnost().Nazev);
 			Assert.Equal(2, mManager.VratPostavu().PredmetVelikostPole());
@@ -46,7 +46,7 @@ namespace noadventure_dll.Tests
 			Assert.Equal(-1, Hra.Pozice(mManager.VratPostavu(), "listek"));
 			Assert.NotEqual(-1, Hra.Pozice(mManager.PoleSmazanePredmety, "listek"));
 			Assert.Null(mManager.PoleVolnePredmety.PredmetVrat("penize"));
-			Assert.Null(mManager.VratKatVybranyPredmet());
+			Assert.Null(mManager.VratAktVybranyPredmet());
 		}
 
 		[Fact]
@@ -66,7 +66,7 @@ namespace noadventure_dll.Tests
 			//nová hra s vybranou pistolí: výběr nezůstane a kašna bez pistole nic nenaplní
 			Hra.Klik(mManager, "sel:pistole");
 			mManager.Init(0, 800, 400);
-			Assert.Null(mManager.VratKatVybranyPredmet());
+			Assert.Null(mManager.VratAktVybranyPredmet());
 			Hra.Hraj(mManager, 0, "(l1m1)");
 			Hra.Klik(mManager, "7,7");
 			Hra.Klik(mManager, "2,4");
