@@ -10,7 +10,7 @@ namespace noadventure_dll
 
 		public Bitmap VytvorPozadi(string aRoot,cMistnost aMistnost, cPostava aPostava,int aVelikostBunky, cPredmet aAktVybranyPredmet, int aOdchylka,Point aVelikostPlatna)
 		{
-			cPredmet mList;
+			cPredmet mPredmet;
 			Bitmap mStatickaPlocha = new Bitmap(aVelikostPlatna.X,aVelikostPlatna.Y);
 			Bitmap mPozadi = new Bitmap(aRoot+"obr/"+aMistnost.Nazev + ".jpg");
 			Graphics PlochaPosta = Graphics.FromImage(mStatickaPlocha);
@@ -22,19 +22,19 @@ namespace noadventure_dll
 			for (int i=0;i<aMistnost.PredmetVelikostPole();i++)
 			{
 				//VŠECHNY PREDMĚTY KROMĚ ZAČÁTEČNÍ PLOCHY
-				mList = aMistnost.PredmetVrat(i);
-				if (mList.Typ != "V")
+				mPredmet = aMistnost.PredmetVrat(i);
+				if (mPredmet.Typ != "V")
 				{
 					int mOdchylkaX=0;
 					int mOdchylkaY=0;
 					if (aOdchylka > 0)
 					{
-						mOdchylkaX = (mList.UmisteniBodZacatek.X * aOdchylka) + (mList.UmisteniBodZacatek.X * 10);
-						mOdchylkaY = (mList.UmisteniBodZacatek.Y * aOdchylka ) + (mList.UmisteniBodZacatek.Y * 10);
+						mOdchylkaX = (mPredmet.UmisteniBodZacatek.X * aOdchylka) + (mPredmet.UmisteniBodZacatek.X * 10);
+						mOdchylkaY = (mPredmet.UmisteniBodZacatek.Y * aOdchylka ) + (mPredmet.UmisteniBodZacatek.Y * 10);
 					}
-					string mCesta = aRoot+"obr/"+mList.Nazev + ".gif";
+					string mCesta = aRoot+"obr/"+mPredmet.Nazev + ".gif";
 					if (System.IO.File.Exists(mCesta) == true)
-						using (Bitmap mObrazek = new Bitmap(mCesta)) PlochaPosta.DrawImage(mObrazek,mList.UmisteniXY.X - mOdchylkaX,mList.UmisteniXY.Y - mOdchylkaY);
+						using (Bitmap mObrazek = new Bitmap(mCesta)) PlochaPosta.DrawImage(mObrazek,mPredmet.UmisteniXY.X - mOdchylkaX,mPredmet.UmisteniXY.Y - mOdchylkaY);
 
 				}
 			}
@@ -43,15 +43,15 @@ namespace noadventure_dll
 				for (int i=0;i<aPostava.PredmetVelikostPole();i++)
 				{
 					iNastaveni=10;
-					mList = (cPredmet) aPostava.PredmetVrat(i);
+					mPredmet = aPostava.PredmetVrat(i);
 					if (aAktVybranyPredmet != null)
 					{
-						if (mList.Nazev == aAktVybranyPredmet.Nazev )
+						if (mPredmet.Nazev == aAktVybranyPredmet.Nazev )
 						{
 							PlochaPosta.FillRectangle(new SolidBrush(Color.Red),i * aVelikostBunky + 5,5 ,aVelikostBunky,aVelikostBunky);
 						}
 					}
-					using (Bitmap mIkona = new Bitmap(aRoot+"obr/"+mList.Ikona + ".gif")) PlochaPosta.DrawImage(mIkona,i * aVelikostBunky + iNastaveni ,10);
+					using (Bitmap mIkona = new Bitmap(aRoot+"obr/"+mPredmet.Ikona + ".gif")) PlochaPosta.DrawImage(mIkona,i * aVelikostBunky + iNastaveni ,10);
 				}
 			}
 			PlochaPosta.Dispose();
@@ -61,27 +61,27 @@ namespace noadventure_dll
 		public Bitmap VratTextJakoObrazek(string aText)
 		{
 			Font mFont = new Font("Tahoma",10);
-			Bitmap cnn = new Bitmap(200,20);
-			Graphics cnn_g = Graphics.FromImage(cnn);
-			cnn_g.Clear(Color.Black);
-			cnn_g.DrawString(aText, mFont, new SolidBrush(Color.White), 50,2);
-			cnn_g.Dispose();
-			return (cnn);
+			Bitmap mObrazek = new Bitmap(200,20);
+			Graphics mGrafika = Graphics.FromImage(mObrazek);
+			mGrafika.Clear(Color.Black);
+			mGrafika.DrawString(aText, mFont, new SolidBrush(Color.White), 50,2);
+			mGrafika.Dispose();
+			return (mObrazek);
 		}
 		public Bitmap VratTextJakoObrazek(string aText,Color aBarva)
 		{
 			Font mFont = new Font("Tahoma",10);
-			Bitmap cnn = new Bitmap(500,20);
-			Graphics cnn_g = Graphics.FromImage(cnn);
-			cnn_g.Clear(Color.Black);
-			cnn_g.DrawString(aText, mFont, new SolidBrush(aBarva), 50,2);
-			cnn_g.Dispose();
-			return (cnn);
+			Bitmap mObrazek = new Bitmap(500,20);
+			Graphics mGrafika = Graphics.FromImage(mObrazek);
+			mGrafika.Clear(Color.Black);
+			mGrafika.DrawString(aText, mFont, new SolidBrush(aBarva), 50,2);
+			mGrafika.Dispose();
+			return (mObrazek);
 		}
 
 		public Bitmap VratInventarPolozku(string aRoot,cMistnost aMistnost, cPostava aPostava,int aVelikostBunky, cPredmet aAktVybranyPredmet, int aOdchylka,Point aVelikostPlatna)
 		{
-			cPredmet mList;
+			cPredmet mPredmet;
 			Bitmap mStatickaPlocha = new Bitmap(aVelikostPlatna.X,aVelikostBunky + 5);
 			Graphics PlochaPosta = Graphics.FromImage(mStatickaPlocha);
 			if (aMistnost.TypMistnosti == cMistnost.TypMistnostiEnum.Mistnost)
@@ -90,15 +90,15 @@ namespace noadventure_dll
 				for (int i=0;i<aPostava.PredmetVelikostPole();i++)
 				{
 					int iNastaveni=10;
-					mList = (cPredmet) aPostava.PredmetVrat(i);
+					mPredmet = aPostava.PredmetVrat(i);
 					if (aAktVybranyPredmet != null)
 					{
-						if (mList.Nazev == aAktVybranyPredmet.Nazev )
+						if (mPredmet.Nazev == aAktVybranyPredmet.Nazev )
 						{
 							PlochaPosta.FillRectangle(new SolidBrush(Color.Red),i * aVelikostBunky + 5,5 ,aVelikostBunky,aVelikostBunky);
 						}
 					}
-					using (Bitmap mIkona = new Bitmap(aRoot+"obr/"+mList.Ikona + ".gif")) PlochaPosta.DrawImage(mIkona,i * aVelikostBunky + iNastaveni ,10);
+					using (Bitmap mIkona = new Bitmap(aRoot+"obr/"+mPredmet.Ikona + ".gif")) PlochaPosta.DrawImage(mIkona,i * aVelikostBunky + iNastaveni ,10);
 				}
 			}
 			else
@@ -108,19 +108,18 @@ namespace noadventure_dll
 		}
 
 
-		public Point VratSouradniceSOdchylkou(cPredmet aAktVybranyPredmet,int aOdchylka)
+		public Point VratSouradniceSOdchylkou(cPredmet aPredmet,int aOdchylka)
 		{
-			cPredmet mList = aAktVybranyPredmet;
 			int mOdchylkaX=0;
 			int mOdchylkaY=0;
 			
 			if (aOdchylka > 0)
 			{
-				mOdchylkaX = (mList.UmisteniBodZacatek.X * aOdchylka) + (mList.UmisteniBodZacatek.X * 10);
-				mOdchylkaY = (mList.UmisteniBodZacatek.Y * aOdchylka ) + (mList.UmisteniBodZacatek.Y * 10);
+				mOdchylkaX = (aPredmet.UmisteniBodZacatek.X * aOdchylka) + (aPredmet.UmisteniBodZacatek.X * 10);
+				mOdchylkaY = (aPredmet.UmisteniBodZacatek.Y * aOdchylka ) + (aPredmet.UmisteniBodZacatek.Y * 10);
 			}
 
-			return (new Point(mList.UmisteniXY.X - mOdchylkaX,mList.UmisteniXY.Y - mOdchylkaY));
+			return (new Point(aPredmet.UmisteniXY.X - mOdchylkaX,aPredmet.UmisteniXY.Y - mOdchylkaY));
 		}
 
 		public Bitmap VratObrazekGIF(string aRoot,string aNazev)
