@@ -5,7 +5,7 @@ using System.Drawing;
 namespace noadventure_dll
 {
 	/// <summary>
-	/// Summary description for NoAdventure.
+	/// Summary description for cPredmet.
 	/// </summary>
 	public class cPredmet : cObjekt
 	{
@@ -83,9 +83,7 @@ namespace noadventure_dll
 
 		public cAkce AkceVrat(int aPozice)
 		{
-			cAkce mVraciAkci;
-			mVraciAkci = (cAkce) PoleAkce[aPozice];
-			return (mVraciAkci);
+			return ((cAkce) PoleAkce[aPozice]);
 		}
 		
 		public int AkceVelikostPole()

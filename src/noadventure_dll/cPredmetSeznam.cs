@@ -4,7 +4,7 @@ using System.Collections;
 namespace noadventure_dll
 {
 	/// <summary>
-	/// Summary description for NoAdventure.
+	/// Summary description for cPredmetSeznam.
 	/// </summary>
 	public class cPredmetSeznam : cObjekt
 	{
@@ -19,9 +19,7 @@ namespace noadventure_dll
 		public void PredmetPridejKlon(string aPredmet, cPredmetSeznam aPredmety)
 		{
 
-			cPredmet mPredmet;
-			mPredmet=aPredmety.PredmetVrat(aPredmet);		
-			PolePredmet.Add(mPredmet);
+			PolePredmet.Add(aPredmety.PredmetVrat(aPredmet));
 		}
 
 		public void PredmetPridej(cPredmet aPredmet)
@@ -49,29 +47,25 @@ namespace noadventure_dll
 		// Protože collection nelze indexovat tak připsány 2 metody
 		public cPredmet PredmetVrat(int aPozice)
 		{
-			cPredmet mVraciPolozku;
-			mVraciPolozku = (cPredmet) PolePredmet[aPozice];
-			return (mVraciPolozku);
+			return ((cPredmet) PolePredmet[aPozice]);
 		}
 		public cPredmet PredmetVrat(string aNazev)
 		{
-			cPredmet mNec=null;
+			cPredmet mVraciPredmet=null;
 			for (int i=0;i<PolePredmet.Count;i++)
 			{
 				if (((cPredmet) PolePredmet[i]).Nazev == aNazev)
 				{
-					mNec = (cPredmet)PolePredmet[i];
+					mVraciPredmet = (cPredmet)PolePredmet[i];
 					break;
 				}
 			}
-			return (mNec);
+			return (mVraciPredmet);
 		}
 		//pocet predmetu , zjisti kolik je predmetu
 		public int PredmetVelikostPole()
 		{
-			int iVelikostPole=0;
-			iVelikostPole = PolePredmet.Count;
-			return (iVelikostPole);
+			return (PolePredmet.Count);
 		}
 
 		public cPredmet VratExistujiciPredmet(int aX)
