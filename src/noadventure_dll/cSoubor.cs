@@ -71,10 +71,7 @@ namespace noadventure_dll
 			{
 				System.IO.StreamReader soubor = new System.IO.StreamReader(cestaksouboru);
 			
-				int b;
-			
-				b=aManager.VratMistnostPoziciVSeznamu(soubor.ReadLine());
-				aManager.AktMistnost = b;
+				aManager.AktMistnost = aManager.VratMistnostPoziciVSeznamu(soubor.ReadLine());
 			
 				while (true)
 				{
@@ -104,9 +101,9 @@ namespace noadventure_dll
 
 								if (typ == "P")
 								{
-									cPredmet clonePredmetu = mist.PredmetVrat(j);
-									clonePredmetu.Stav = cPredmet.PredmetStavEnum.Inventar;
-									aManager.VratPostavu().PredmetPridej(clonePredmetu);
+									cPredmet predmet = mist.PredmetVrat(j);
+									predmet.Stav = cPredmet.PredmetStavEnum.Inventar;
+									aManager.VratPostavu().PredmetPridej(predmet);
 									aManager.VratMistnost(i).PredmetOdeber(nazev);
 								}
 
@@ -120,11 +117,10 @@ namespace noadventure_dll
 
 								if (typ == "D")
 								{
-									cPredmet clonePredmetu = mist.PredmetVrat(j);
+									cPredmet predmet = mist.PredmetVrat(j);
 									//Dale jsou pak prevedeny instance z text vstupu do prirazených os do typu cPredmet
-									string tt = ((string) pole[3]).Trim();
-									clonePredmetu.Stav = (cPredmet.PredmetStavEnum) Convert.ToInt32(tt);
-									aManager.PoleSmazanePredmety.PredmetPridej(clonePredmetu);
+									predmet.Stav = (cPredmet.PredmetStavEnum) Convert.ToInt32(((string) pole[3]).Trim());
+									aManager.PoleSmazanePredmety.PredmetPridej(predmet);
 								}
 							}//if
 
@@ -163,10 +159,7 @@ namespace noadventure_dll
 						{
 							cPredmet predmetV = mistnost.PredmetVrat(x);
 							if (predmetV.Stav == vyskytyNecoVPolozkach.Stav && predmetV.Nazev == vyskytyNecoVPolozkach.Nazev)
-							{
-								cPredmet pred = mistnost.PredmetVrat(x);
-								aManager.VratMistnost(me).PredmetOdeber(pred.Nazev);
-							}
+								aManager.VratMistnost(me).PredmetOdeber(predmetV.Nazev);
 						}
 
 					}
@@ -176,10 +169,7 @@ namespace noadventure_dll
 					{
 						cPredmet predmetP =postava.PredmetVrat(p);
 						if (predmetP.Stav == vyskytyNecoVPolozkach.Stav && predmetP.Nazev == vyskytyNecoVPolozkach.Nazev)
-						{
-							cPredmet tej = postava.PredmetVrat(p);
-							aManager.VratPostavu().PredmetOdeber(tej.Nazev);
-						}
+							aManager.VratPostavu().PredmetOdeber(predmetP.Nazev);
 
 					}
 					//volne
@@ -187,10 +177,7 @@ namespace noadventure_dll
 					{
 						cPredmet predmetV = aManager.PoleVolnePredmety.PredmetVrat(v);
 						if (predmetV.Stav == vyskytyNecoVPolozkach.Stav && predmetV.Nazev == vyskytyNecoVPolozkach.Nazev)
-						{
-							cPredmet tady = aManager.PoleVolnePredmety.PredmetVrat(v);
-							aManager.PoleVolnePredmety.PredmetOdeber(tady.Nazev);
-						}
+							aManager.PoleVolnePredmety.PredmetOdeber(predmetV.Nazev);
 
 					}
 				}//for-cyklus
