@@ -4,7 +4,7 @@ namespace noadventure_dll
 	{
 		public enum AkceTypEnum:int{Predmet,Inventar,Vychod,Osoba,Free,PouzeAkce}
 
-		#region Promìnné
+		#region Proměnné
 		private bool mSplneno=false;
 		private string mPodminka="";
 		private bool mSmazatDlePodminkyZInventare=false;

@@ -126,12 +126,7 @@ namespace noadventure_dll
 		public void Init(int aOdchylka,int aNastaveniObrazkuX,int aNastaveniObrazkuY)
 		{
 			//	init = inicializace hry
-			// Spouští se pri zahájení nové NostAdventure HRY!
-			System.Reflection.Assembly mAssembly;
-			mAssembly = System.Reflection.Assembly.GetExecutingAssembly();
-			string mRootPath;
-			mRootPath = System.IO.Path.GetDirectoryName(mAssembly.GetName().CodeBase) + "\\";
-			
+			// Spouští se pri zahájení nové NoAdventure HRY!
 			cInit mInit = new cInit(CestakAdresari);
 
 			mPoleMistnost.Clear();
